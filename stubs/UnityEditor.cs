@@ -1,0 +1,68 @@
+// A plain stand-in for the Unity editor, the project's host: only the members the project calls.
+// EditorGUILayout stands in for the person at the inspector: a control whose label is in edits takes
+// that text out (it is typed once) and returns it read as its own type, else the value it was given.
+// Each control and label writes one line, so that a drawn inspector can be read.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using UnityEngine;
+
+namespace UnityEditor {
+
+	public class CustomEditor : Attribute {
+		public CustomEditor(Type inspectedType) { }
+	}
+
+	public class Editor {
+		public UnityEngine.Object target;
+
+		public virtual void OnInspectorGUI() { }
+	}
+
+	public enum MessageType { None }
+
+	public static class EditorStyles {
+		public static readonly GUIStyle boldLabel = new GUIStyle();
+	}
+
+	public static class EditorGUILayout {
+		public static Dictionary<string, string> edits = new Dictionary<string, string>();
+
+		static T Field<T>(string label, T value, Func<string, T> read)
+		{
+			if (edits.Remove(label, out string text))
+				value = read(text);
+			Console.WriteLine(label + ": " + value);
+			return value;
+		}
+
+		static float ReadFloat(string text) => float.Parse(text, CultureInfo.InvariantCulture);
+
+		public static void HelpBox(string message, MessageType type) => Console.WriteLine(message);
+
+		public static void Space() => Console.WriteLine();
+
+		public static void LabelField(string label, GUIStyle style) => Console.WriteLine(label);
+
+		public static bool Toggle(string label, bool value) => Field(label, value, bool.Parse);
+
+		public static int IntField(string label, int value) => Field(label, value, int.Parse);
+
+		public static float FloatField(string label, float value) => Field(label, value, ReadFloat);
+
+		public static float Slider(string label, float value, float leftValue, float rightValue) =>
+			Field(label, value, text => Math.Clamp(ReadFloat(text), leftValue, rightValue));
+
+		public static Enum EnumPopup(string label, Enum selected) =>
+			Field(label, selected, text => (Enum)Enum.Parse(selected.GetType(), text));
+
+		public static Color ColorField(string label, Color value) => Field(label, value, text => {
+			float[] c = Array.ConvertAll(text.Split(','), ReadFloat);
+			return new Color(c[0], c[1], c[2], c[3]);
+		});
+
+		// Picks the newest Object of the field's type with the typed name, none where none has it.
+		public static UnityEngine.Object ObjectField(string label, UnityEngine.Object obj, Type objType, bool allowSceneObjects) =>
+			Field(label, obj, text => UnityEngine.Object.all.FindLast(o => o.name == text && objType.IsInstanceOfType(o)));
+	}
+}
