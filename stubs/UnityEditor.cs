@@ -1,7 +1,5 @@
-// A plain stand-in for the Unity editor, the project's host: only the members the project calls.
-// EditorGUILayout stands in for the person at the inspector: a control whose label is in edits takes
-// that text out (it is typed once) and returns it read as its own type, else the value it was given.
-// Each control and label writes one line, so that a drawn inspector can be read.
+// A plain stand-in for the Unity editor: only the members the project calls. A control takes the text
+// typed for its label in EditorGUILayout.edits once (an object by name), and each prints one line.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,7 +59,6 @@ namespace UnityEditor {
 			return new Color(c[0], c[1], c[2], c[3]);
 		});
 
-		// Picks the newest Object of the field's type with the typed name, none where none has it.
 		public static UnityEngine.Object ObjectField(string label, UnityEngine.Object obj, Type objType, bool allowSceneObjects) =>
 			Field(label, obj, text => UnityEngine.Object.all.FindLast(o => o.name == text && objType.IsInstanceOfType(o)));
 	}

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, the project's host: only the members the project calls.
+// A plain stand-in for the Unity engine: only the members the project calls.
 using System.Collections.Generic;
 
 namespace UnityEngine {
