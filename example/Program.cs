@@ -1,5 +1,4 @@
-// Does the Unity editor's part: types each "Label=value" argument, then draws a new StatusEffect's
-// inspector twice; the second draw shows what it kept.
+// Does the Unity editor's part; the README says how.
 using UnityEditor;
 
 foreach (string arg in args)

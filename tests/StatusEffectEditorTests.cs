@@ -4,7 +4,6 @@ using static UnityEditor.EditorGUILayout;
 
 public class StatusEffectEditorTests {
 
-	// Types each "Label=value" and draws once, as the example does.
 	static StatusEffect Draw(StatusEffect script, params string[] typed)
 	{
 		edits.Clear();
