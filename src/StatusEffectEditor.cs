@@ -13,6 +13,7 @@ public class StatusEffectEditor : Editor {
 	public override void OnInspectorGUI()
 	{
 		script = (StatusEffect)target;
+		Undo.RecordObject(script, "Edit Status Effect");
 
 		if (ShowIsChild())
 		{

@@ -19,6 +19,10 @@ namespace UnityEditor {
 
 	public enum MessageType { None }
 
+	public static class Undo {
+		public static void RecordObject(UnityEngine.Object objectToUndo, string name) { }
+	}
+
 	public static class EditorStyles {
 		public static readonly GUIStyle boldLabel = new GUIStyle();
 	}
